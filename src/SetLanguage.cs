@@ -53,19 +53,18 @@ namespace Garvoria.LanguageLibrary
             if (item != null)
             {
                 resources.ApplyResources(item, item.Name);
-                ToolStripMenuItem subItem = item;
-                if (subItem.DropDownItems.Count > 0)
+                if (item.DropDownItems.Count > 0)
                 {
                     // Text has just been reloaded, so the check matches the caption in either
                     // language. These submenus keep their entries, because their children are
                     // never reapplied.
-                    if ((subItem.Text == "端口选择") || (subItem.Text == "SerialSelect") || (subItem.Text == "信道数") || (subItem.Text == "Channel number"))
+                    if ((item.Text == "端口选择") || (item.Text == "SerialSelect") || (item.Text == "信道数") || (item.Text == "Channel number"))
                     {
                         return;
                     }
                     try
                     {
-                        foreach (ToolStripItem item2 in subItem.DropDownItems)
+                        foreach (ToolStripItem item2 in item.DropDownItems)
                         {
                             AppLang(item2 as ToolStripMenuItem, resources);
                         }
