@@ -64,9 +64,9 @@ namespace Garvoria.LanguageLibrary
                     }
                     try
                     {
-                        foreach (ToolStripItem item2 in item.DropDownItems)
+                        foreach (ToolStripItem childItem in item.DropDownItems)
                         {
-                            AppLang(item2 as ToolStripMenuItem, resources);
+                            AppLang(childItem as ToolStripMenuItem, resources);
                         }
                     }
                     catch
